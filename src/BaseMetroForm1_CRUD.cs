@@ -1,5 +1,3 @@
-using Databases;
-using DocModules;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using MetroFramework.Controls;
-using ALTENEX.Components.Dialog;
-using static ALTENEX.Components.Function.Searching;
 
 namespace ALTENEX
 {

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Windows.Forms;
-using MetroFramework.Drawing;
 using MetroFramework.Forms;
 using System;
 using System.Data.Entity;

@@ -2,7 +2,6 @@ using MetroFramework;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using ALTENEX.Models;
-using ALTENEX.Repository;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -21,30 +20,14 @@ namespace ALTENEX.DAL
         {
 
             // Passing null turns off the database initializer, so the schema is never created or
-            // migrated from the model and the existing almero.mdf file must already match it.
+            // migrated from the model and the existing database must already match it.
             Database.SetInitializer<ALMEROContext>(null);
         }
         static string ConnectionString()
         {
-            var attachdbFilename = Directory.GetCurrentDirectory();
-
-            // The |DataDirectory| token in AttachDBFilename resolves to this value, so the
-            // database file is looked up in the current working folder at connection time.
-            AppDomain.CurrentDomain.SetData("DataDirectory", attachdbFilename);
-
-            SqlConnectionStringBuilder sqlConnectionStringBuilder = new SqlConnectionStringBuilder()
-            {
-                DataSource = "(LocalDB)\\MSSQLLocalDB",
-                InitialCatalog = "almero",
-                AttachDBFilename = @"|DataDirectory|\almero.mdf",
-                ["Database"] = "almero",
-                PersistSecurityInfo = true,
-                IntegratedSecurity = true,
-                MultipleActiveResultSets = true,
-                ConnectTimeout = 300,
-            };
-
-            return sqlConnectionStringBuilder.ToString();
+            // The server and database are the "almero" connection string of App.config; its
+            // provider, MySqlConnector, is registered by ALMEROConfiguration.
+            return "name=almero";
         }
         public DbSet<Classroom> Classroom { get; set; }
         public DbSet<Counts> Counts { get; set; }
