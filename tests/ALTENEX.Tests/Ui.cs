@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using MySqlConnector;
+
+namespace ALTENEX.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would: reads their controls, clicks their buttons,
+    /// answers the message boxes and file dialogs they open, and gives each test a database
+    /// loaded afresh from the shipped schema.
+    /// </summary>
+    public static class Ui
+    {
+        public static void ResetDatabase()
+        {
+            string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DAL", "almero.sql"));
+            var builder = new MySqlConnectionStringBuilder(System.Configuration.ConfigurationManager.ConnectionStrings["almero"].ConnectionString);
+            string database = builder.Database;
+            builder.Database = "";
+            using (var connection = new MySqlConnection(builder.ConnectionString))
+            {
+                connection.Open();
+                new MySqlCommand("DROP DATABASE IF EXISTS `" + database + "`; CREATE DATABASE `" + database + "` CHARACTER SET utf8mb4; USE `" + database + "`; " + schema, connection).ExecuteNonQuery();
+            }
+        }
+
+        public static T Get<T>(object form, string name)
+        {
+            for (var type = form.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    return (T)field.GetValue(form);
+                }
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        public static void Type(object form, string name, string text)
+        {
+            var box = Get<Control>(form, name);
+            box.Text = text;
+            box.Focus();
+        }
+
+        public static void Click(object form, string name)
+        {
+            Get<Button>(form, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs action while a timer answers each message box it opens with the next answer (OK
+        /// when none is left) and each file dialog with the next file; returns the messages.
+        /// </summary>
+        public static List<string> Answering(Action action, params object[] answers)
+        {
+            var messages = new List<string>();
+            var queue = new Queue<object>(answers);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in new List<Form>(Application.OpenForms.Cast()))
+                {
+                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                    {
+                        messages.Add(Get<string>(open, "msgbox_text"));
+                        open.DialogResult = queue.Count > 0 ? (DialogResult)queue.Dequeue() : DialogResult.OK;
+                    }
+                    else if (open.Modal && FindButton(open, "Open", "Save") != null)
+                    {
+                        FindFileBox(open).Text = (string)queue.Dequeue();
+                        FindButton(open, "Open", "Save").PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                Application.DoEvents();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return messages;
+        }
+
+        private static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form form in forms)
+            {
+                yield return form;
+            }
+        }
+
+        private static Button FindButton(Control parent, params string[] texts)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Button && Array.IndexOf(texts, c.Text.Replace("&", "")) >= 0)
+                {
+                    return (Button)c;
+                }
+                var inner = FindButton(c, texts);
+                if (inner != null)
+                {
+                    return inner;
+                }
+            }
+            return null;
+        }
+
+        private static ComboBox FindFileBox(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown && !(c.GetType().Name == "DirComboBox"))
+                {
+                    return (ComboBox)c;
+                }
+                var inner = FindFileBox(c);
+                if (inner != null)
+                {
+                    return inner;
+                }
+            }
+            return null;
+        }
+    }
+}
