@@ -5,6 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using MySqlConnector;
 
+// The tests share one database and the windows of one process, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ALTENEX.Tests
 {
     /// <summary>
@@ -24,6 +27,78 @@ namespace ALTENEX.Tests
             {
                 connection.Open();
                 new MySqlCommand("DROP DATABASE IF EXISTS `" + database + "`; CREATE DATABASE `" + database + "` CHARACTER SET utf8mb4; USE `" + database + "`; " + schema, connection).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Opens a screen from the main menu, as a logged-in user does, and returns it.
+        /// </summary>
+        public static T Open<T>(string menuButton) where T : Form
+        {
+            var menu = new Mainmenu();
+            menu.Show();
+            Click(menu, menuButton);
+            return Top<T>();
+        }
+
+        /// <summary>
+        /// The newest open window of type T.
+        /// </summary>
+        public static T Top<T>() where T : Form
+        {
+            T found = null;
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is T && !form.IsDisposed)
+                {
+                    found = (T)form;
+                }
+            }
+            return found;
+        }
+
+        public static void CloseAll()
+        {
+            foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The grid's visible column headers in display order, and its rows' values of one column.
+        /// </summary>
+        public static string Headers(DataGridView grid)
+        {
+            var headers = new SortedList<int, string>();
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                if (column.Visible)
+                {
+                    headers.Add(column.DisplayIndex, column.HeaderText);
+                }
+            }
+            return string.Join("|", headers.Values);
+        }
+
+        public static List<string> Column(DataGridView grid, string name)
+        {
+            var values = new List<string>();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                values.Add(Convert.ToString(row.Cells[name].Value));
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// Selects the grid row whose column holds value.
+        /// </summary>
+        public static void Select(DataGridView grid, string name, string value)
+        {
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                row.Selected = Convert.ToString(row.Cells[name].Value) == value;
             }
         }
 
@@ -49,7 +124,10 @@ namespace ALTENEX.Tests
 
         public static void Click(object form, string name)
         {
-            Get<Button>(form, name).PerformClick();
+            // A click takes the focus first, so the field left behind hands its text to its binding.
+            var button = Get<Button>(form, name);
+            button.Focus();
+            button.PerformClick();
             Application.DoEvents();
         }
 

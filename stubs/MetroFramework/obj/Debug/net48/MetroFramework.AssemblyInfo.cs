@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("MetroFramework")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+56647ff1594e034880cc33e1a0d4f579f9a7685e")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+30203cc9715121d3405b1769cfc128cbab156eb1")]
 [assembly: System.Reflection.AssemblyProductAttribute("MetroFramework")]
 [assembly: System.Reflection.AssemblyTitleAttribute("MetroFramework")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
