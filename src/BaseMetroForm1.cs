@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using MetroFramework.Controls;
 using ALTENEX.DAL;
@@ -53,18 +54,20 @@ namespace ALTENEX
         /// </summary>
         protected void showcolumn(Dictionary<string, string> columnNames)
         {
-            int displayindex = 0;
             foreach (DataGridViewColumn column in metroGrid1.Columns)
             {
-                column.Visible = false;
-            }
-            foreach (var option in columnNames)
-            {
-                if (metroGrid1.Columns.Contains(option.Key))
+                column.Visible = columnNames.ContainsKey(column.Name);
+                if (column.Visible)
                 {
-                    metroGrid1.Columns[option.Key].Visible = true;
-                    metroGrid1.Columns[option.Key].HeaderText = option.Value;
-                    metroGrid1.Columns[option.Key].DisplayIndex = displayindex++;
+                    column.HeaderText = columnNames[column.Name];
+                }
+            }
+            // Moving the columns to the front in reverse gives them the dictionary's order.
+            foreach (var key in columnNames.Keys.Reverse())
+            {
+                if (metroGrid1.Columns.Contains(key))
+                {
+                    metroGrid1.Columns[key].DisplayIndex = 0;
                 }
             }
         }

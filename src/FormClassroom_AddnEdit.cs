@@ -1,6 +1,6 @@
 using ALTENEX.Models;
 using System.Data.Entity.Infrastructure;
-using System.Data.SqlClient;
+using MySqlConnector;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -81,11 +81,11 @@ namespace ALTENEX
             }
             catch (DbUpdateException upEx)
             {
-                // EF nests the SqlException under an UpdateException. SQL Server error 8152 means
+                // EF nests the MySqlException under an UpdateException. MariaDB error 1406 means
                 // a string was too long for its column and is reported as a Name problem. Any
                 // other failure is rethrown.
-                SqlException sqEx = upEx.InnerException.InnerException as SqlException;
-                if (sqEx != null && sqEx.Number == 8152)
+                MySqlException sqEx = upEx.InnerException.InnerException as MySqlException;
+                if (sqEx != null && sqEx.Number == 1406)
                 {
                     MessageBox.Show("Please check the Name input.");
                 }

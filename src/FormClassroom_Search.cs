@@ -84,6 +84,7 @@ namespace ALTENEX
             base.Controls.Add(this.classroomname);
             base.Name = "FormClassroom_Search";
             this.Text = "FormClassroom_Search";
+            this.Load += new EventHandler(this.FormCourse_Search_Load);
             base.Controls.SetChildIndex(this.searchbtn, 0);
             base.Controls.SetChildIndex(this.cancelbtn, 0);
             base.Controls.SetChildIndex(this.classroomname, 0);

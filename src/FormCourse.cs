@@ -49,9 +49,9 @@ namespace ALTENEX
                 { "Discount_s", "Discount" },
                 { "Price", "Price" },
                 { "Status_s", "Status" },
-                { "Tutor_Name1", "Tutor1" },
-                { "Tutor_Name2", "Tutor2" },
-                { "Tutor_Name3", "Tutor3" },
+                { "Tutor1_Name", "Tutor1" },
+                { "Tutor2_Name", "Tutor2" },
+                { "Tutor3_Name", "Tutor3" },
                 { "Classroom_Name", "Classroom" }
             };
 

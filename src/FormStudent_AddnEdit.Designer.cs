@@ -1369,6 +1369,7 @@ namespace ALTENEX
             fgpm.DataBindings.Add("Checked", bs1, "fgPM");
             amdetail.DataBindings.Add("Text", bs1, "AMDetail");
             pmdetail.DataBindings.Add("Text", bs1, "PMDetail");
+            dob.DataBindings.Add("Value", bs1, "DOB");
             
 
             //date picker display format
@@ -1418,9 +1419,9 @@ namespace ALTENEX
                 {"TimeEnd_s","End" },                
                 {"Price","Price" },
                 {"Status_s","Status" },
-                {"Tutor_Name1","Tutor1" },
-                {"Tutor_Name2","Tutor2" },
-                {"Tutor_Name3","Tutor3" }
+                {"Tutor1_Name","Tutor1" },
+                {"Tutor2_Name","Tutor2" },
+                {"Tutor3_Name","Tutor3" }
             };
 
             if (gridOptions != null)
@@ -1475,8 +1476,8 @@ namespace ALTENEX
                 catch (System.Data.Entity.Infrastructure.DbUpdateException ex)
                 {
 
-                    var sqlex = ex.InnerException.InnerException as System.Data.SqlClient.SqlException;
-                    if (sqlex != null && sqlex.Number == 2627)
+                    var sqlex = ex.InnerException.InnerException as MySqlConnector.MySqlException;
+                    if (sqlex != null && sqlex.Number == 1062)
                     {
                         MessageBox.Show("Please Choose the Class have not add");
                     }
@@ -1561,8 +1562,8 @@ namespace ALTENEX
             catch (System.Data.Entity.Infrastructure.DbUpdateException e)
             {
 
-                var sqlex = e.InnerException.InnerException as System.Data.SqlClient.SqlException;
-                if (sqlex != null && sqlex.Number == 2601)
+                var sqlex = e.InnerException.InnerException as MySqlConnector.MySqlException;
+                if (sqlex != null && sqlex.Number == 1062)
                 {             
                     MessageBox.Show("Please input a different Student Number.");
                 }

@@ -122,6 +122,16 @@ namespace ALTENEX.Tests
             box.Focus();
         }
 
+        /// <summary>
+        /// Ticks or clears a check box as a click does, focus first.
+        /// </summary>
+        public static void Check(object form, string name, bool value)
+        {
+            var box = Get<CheckBox>(form, name);
+            box.Focus();
+            box.Checked = value;
+        }
+
         public static void Click(object form, string name)
         {
             // A click takes the focus first, so the field left behind hands its text to its binding.
