@@ -44,6 +44,7 @@ namespace ALTENEX
         /// </summary>
         public virtual void loadgridview(List<int> ids = null)
         {
+            metroGrid1.DataSource = null;
             db.Dispose();
             db = new ALMEROContext();
         }
