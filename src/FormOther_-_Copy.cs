@@ -6,7 +6,7 @@ using System.Data.Entity;
 using ALTENEX.Models;
 using System.IO;
 using OfficeOpenXml;
-using System.Data.SqlClient;
+using MySqlConnector;
 
 
 namespace ALTENEX
@@ -378,25 +378,15 @@ namespace ALTENEX
                     // The loading form is shown before the blocking backup call and closed only
                     // after it returns.
                     loadingfrm.Show();
-                    //create a db connection to local db
-                    using (SqlConnection con = new SqlConnection("Data Source = (LocalDB)\\MSSQLLocalDB; AttachDbFilename = |DataDirectory|\\almero.mdf; Integrated Security = True;"))
-                    {
-                        //ExecuteSqlCommand LANGUAGE may have problem, here use ADO.net to execute the backup database proc
-                        using (SqlCommand cmd = new SqlCommand("backup database [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] to disk=@disk", con))
-                        {
-                            // LocalDB names a database attached through AttachDbFilename by its
-                            // full file path, so the command addresses the .mdf path under the
-                            // startup folder. Any ']' in that path is doubled to keep the
-                            // bracketed identifier intact. The target file travels as a parameter
-                            // instead of being spliced into the SQL.
-                            cmd.Parameters.AddWithValue("@disk", saveFileDialog1.FileName);
-                            con.Open();
-                            cmd.ExecuteNonQuery();
-                            con.Close();
-                            //show backup completed
-                            MessageBox.Show("Backup Created Successfully");
-                        }
-                    }
+                    // The target file travels as a parameter instead of being spliced into the
+                    // SQL. The database is named by the .mdf path under the startup folder, with
+                    // any ']' doubled to keep the bracketed identifier intact; on MariaDB the
+                    // provider's interceptor backs up the context's own database to that file.
+                    db.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction,
+                        "backup database [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] to disk=@disk",
+                        new MySqlParameter("@disk", saveFileDialog1.FileName));
+                    //show backup completed
+                    MessageBox.Show("Backup Created Successfully");
                     // If the backup throws, these lines are skipped and the loading form stays
                     // open.
                     loadingfrm.Close();
@@ -428,26 +418,17 @@ namespace ALTENEX
                         //set a parameter to link the loading form
                         loadingfrm.calledbyfrom = this;
                         loadingfrm.Show();
-                        //create a db connection to local db
-                        using (SqlConnection con = new SqlConnection("Data Source = (LocalDB)\\MSSQLLocalDB; AttachDbFilename = |DataDirectory|\\almero.mdf; Integrated Security = True;"))
-                        {
-                            //ExecuteSqlCommand LANGUAGE may have problem, here use ADO.net to execute the restore database proc
-                            using (SqlCommand cmd = new SqlCommand("USE [master]; ALTER DATABASE [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] SET SINGLE_USER WITH ROLLBACK IMMEDIATE; RESTORE DATABASE [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] FROM DISK=@disk WITH FILE = 1, NOUNLOAD, REPLACE, STATS = 10", con))
-                            {
-                                // The batch switches to master first so this connection does not
-                                // hold the database being replaced. SINGLE_USER WITH ROLLBACK
-                                // IMMEDIATE disconnects other sessions and rolls back their work.
-                                // REPLACE overwrites the existing database, FILE = 1 picks the
-                                // first backup set in the file, and STATS = 10 reports progress
-                                // every 10 percent.
-                                cmd.Parameters.AddWithValue("@disk", openFileDialog1.FileName);
-                                con.Open();
-                                cmd.ExecuteNonQuery();
-                                con.Close();
-                                //show restore completed
-                                MessageBox.Show("Restore Successfully");
-                            }
-                        }
+                        // The batch switches to master first so this connection does not hold the
+                        // database being replaced. SINGLE_USER WITH ROLLBACK IMMEDIATE disconnects
+                        // other sessions and rolls back their work. REPLACE overwrites the existing
+                        // database, FILE = 1 picks the first backup set in the file, and STATS = 10
+                        // reports progress every 10 percent. On MariaDB the provider's interceptor
+                        // loads the file into the context's own database.
+                        db.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction,
+                            "USE [master]; ALTER DATABASE [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] SET SINGLE_USER WITH ROLLBACK IMMEDIATE; RESTORE DATABASE [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] FROM DISK=@disk WITH FILE = 1, NOUNLOAD, REPLACE, STATS = 10",
+                            new MySqlParameter("@disk", openFileDialog1.FileName));
+                        //show restore completed
+                        MessageBox.Show("Restore Successfully");
                         // If the restore throws, these lines are skipped and the loading form
                         // stays open.
                         loadingfrm.Close();
