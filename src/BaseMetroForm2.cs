@@ -65,11 +65,13 @@ namespace ALTENEX
             this.cancelbtn = new MetroButton();
             ((System.ComponentModel.ISupportInitialize)(this.bs1)).BeginInit();
             this.SuspendLayout();
+            this.savebtn.Location = new System.Drawing.Point(23, 515);
             this.savebtn.Name = "savebtn";
             this.savebtn.Size = new System.Drawing.Size(75, 36);
             this.savebtn.Text = "SAVE";
             this.savebtn.UseSelectable = true;
             this.savebtn.Click += new EventHandler(this.savebtn_Click);
+            this.cancelbtn.Location = new System.Drawing.Point(104, 515);
             this.cancelbtn.Name = "cancelbtn";
             this.cancelbtn.Size = new System.Drawing.Size(75, 36);
             this.cancelbtn.Text = "CANCEL";
