@@ -46,16 +46,14 @@ namespace MariaDbEF6
             public string From;
             public List<string> Where = new List<string>();
             public string Columns;
-            public string GroupBy;
             public string OrderBy;
             public string Limit;
-            public bool Distinct;
             public Symbol Element;
             public TypeUsage ElementType;
 
             public bool IsPlain
             {
-                get { return Where.Count == 0 && Columns == null && GroupBy == null && OrderBy == null && Limit == null && !Distinct; }
+                get { return Where.Count == 0 && Columns == null && OrderBy == null && Limit == null; }
             }
         }
 
@@ -182,7 +180,7 @@ namespace MariaDbEF6
                 case DbExpressionKind.Filter:
                 {
                     var filter = (DbFilterExpression)e;
-                    var select = Input(filter.Input, s => s.Columns != null || s.GroupBy != null || s.Limit != null || s.Distinct);
+                    var select = Input(filter.Input, s => s.Columns != null || s.Limit != null);
                     select.Where.Add(Expr(filter.Predicate));
                     return select;
                 }
@@ -190,7 +188,7 @@ namespace MariaDbEF6
                 case DbExpressionKind.Project:
                 {
                     var project = (DbProjectExpression)e;
-                    var select = Input(project.Input, s => s.Columns != null || s.GroupBy != null || s.Distinct);
+                    var select = Input(project.Input, s => s.Columns != null);
                     select.Columns = Projection(project.Projection);
                     return select;
                 }
@@ -198,7 +196,7 @@ namespace MariaDbEF6
                 case DbExpressionKind.Sort:
                 {
                     var sort = (DbSortExpression)e;
-                    var select = Input(sort.Input, s => s.Columns != null || s.GroupBy != null || s.Limit != null || s.Distinct);
+                    var select = Input(sort.Input, s => s.Columns != null || s.Limit != null);
                     select.OrderBy = string.Join(", ", sort.SortOrder.Select(k => Expr(k.Expression) + (k.Ascending ? " ASC" : " DESC")));
                     return select;
                 }
@@ -215,21 +213,9 @@ namespace MariaDbEF6
                     return select;
                 }
 
-                case DbExpressionKind.Distinct:
-                {
-                    var select = Translate(((DbDistinctExpression)e).Argument, alias);
-                    if (select.Limit != null || select.Distinct)
-                    {
-                        select = Wrap(select, alias);
-                    }
-                    select.Distinct = true;
-                    return select;
-                }
-
                 case DbExpressionKind.InnerJoin:
                 case DbExpressionKind.LeftOuterJoin:
-                case DbExpressionKind.CrossJoin:
-                    return Join(e);
+                    return Join((DbJoinExpression)e);
 
                 case DbExpressionKind.GroupBy:
                 {
@@ -241,53 +227,20 @@ namespace MariaDbEF6
                     }
                     scope[group.Input.VariableName] = select.Element;
                     scope[group.Input.GroupVariableName] = select.Element;
+                    // Count() groups the whole input: no keys, one aggregate per result column.
                     var names = ((RowType)ElementOf(e).EdmType).Properties;
-                    var columns = new List<string>();
-                    var keys = group.Keys.Select(Expr).ToList();
-                    for (int i = 0; i < keys.Count; i++)
-                    {
-                        columns.Add(keys[i] + " AS " + Quote(names[i].Name));
-                    }
-                    for (int i = 0; i < group.Aggregates.Count; i++)
-                    {
-                        columns.Add(Aggregate((DbFunctionAggregate)group.Aggregates[i]) + " AS " + Quote(names[keys.Count + i].Name));
-                    }
-                    select.Columns = string.Join(", ", columns);
-                    if (keys.Count > 0)
-                    {
-                        select.GroupBy = string.Join(", ", keys);
-                    }
+                    select.Columns = string.Join(", ", group.Aggregates.Select((a, i) => Aggregate((DbFunctionAggregate)a) + " AS " + Quote(names[i].Name)));
                     return select;
-                }
-
-                case DbExpressionKind.NewInstance:
-                {
-                    // A collection written out in the query, such as the one row that a
-                    // top-level Any() or Count() is projected from.
-                    var rows = ((DbNewInstanceExpression)e).Arguments.Select(r => "SELECT " + (r is DbNewInstanceExpression ? Projection(r) : Expr(r) + " AS `X`"));
-                    return new Select { From = "(" + string.Join(" UNION ALL ", rows) + ") AS " + Quote(alias), Element = new Symbol { Alias = alias } };
                 }
             }
             throw new NotSupportedException(e.ExpressionKind.ToString());
         }
 
-        private Select Join(DbExpression e)
+        private Select Join(DbJoinExpression e)
         {
-            IList<DbExpressionBinding> inputs;
-            DbExpression condition = null;
-            if (e is DbCrossJoinExpression)
-            {
-                inputs = ((DbCrossJoinExpression)e).Inputs;
-            }
-            else
-            {
-                var join = (DbJoinExpression)e;
-                inputs = new[] { join.Left, join.Right };
-                condition = join.JoinCondition;
-            }
             var element = new Symbol { Members = new Dictionary<string, Symbol>() };
             string from = null;
-            foreach (var input in inputs)
+            foreach (var input in new[] { e.Left, e.Right })
             {
                 // A side joins in place when it is a table or another join; anything else is a
                 // derived table, so its own filter stays on its side of an outer join.
@@ -300,14 +253,10 @@ namespace MariaDbEF6
                 }
                 else
                 {
-                    string kind = e.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT OUTER JOIN " : e.ExpressionKind == DbExpressionKind.CrossJoin ? " CROSS JOIN " : " INNER JOIN ";
-                    from += kind + sideFrom;
+                    from += (e.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT OUTER JOIN " : " INNER JOIN ") + sideFrom;
                 }
             }
-            if (condition != null)
-            {
-                from += " ON " + Expr(condition);
-            }
+            from += " ON " + Expr(e.JoinCondition);
             return new Select { From = from, Element = element };
         }
 
@@ -369,16 +318,11 @@ namespace MariaDbEF6
 
         private string Render(Select select)
         {
-            string sql = "SELECT " + (select.Distinct ? "DISTINCT " : "")
-                + (select.Columns ?? string.Join(", ", Columns(select.Element, select.ElementType, "")))
+            string sql = "SELECT " + (select.Columns ?? string.Join(", ", Columns(select.Element, select.ElementType, "")))
                 + " FROM " + select.From;
             if (select.Where.Count > 0)
             {
                 sql += " WHERE " + string.Join(" AND ", select.Where);
-            }
-            if (select.GroupBy != null)
-            {
-                sql += " GROUP BY " + select.GroupBy;
             }
             if (select.OrderBy != null)
             {
@@ -393,12 +337,7 @@ namespace MariaDbEF6
 
         private string Aggregate(DbFunctionAggregate aggregate)
         {
-            string name = aggregate.Function.Name.ToUpperInvariant();
-            if (name == "BIGCOUNT")
-            {
-                name = "COUNT";
-            }
-            return name + "(" + (aggregate.Distinct ? "DISTINCT " : "") + Expr(aggregate.Arguments[0]) + ")";
+            return aggregate.Function.Name.ToUpperInvariant() + "(" + Expr(aggregate.Arguments[0]) + ")";
         }
 
         // ---------- scalar expressions ----------
@@ -441,35 +380,13 @@ namespace MariaDbEF6
                 case DbExpressionKind.ParameterReference:
                     return "@" + ((DbParameterReferenceExpression)e).ParameterName;
                 case DbExpressionKind.Equals: return Binary(e, "=");
-                case DbExpressionKind.NotEquals: return Binary(e, "<>");
-                case DbExpressionKind.LessThan: return Binary(e, "<");
-                case DbExpressionKind.LessThanOrEquals: return Binary(e, "<=");
                 case DbExpressionKind.GreaterThan: return Binary(e, ">");
-                case DbExpressionKind.GreaterThanOrEquals: return Binary(e, ">=");
                 case DbExpressionKind.And: return Binary(e, "AND");
                 case DbExpressionKind.Or: return Binary(e, "OR");
-                case DbExpressionKind.Plus: return Arithmetic(e, "+");
-                case DbExpressionKind.Minus: return Arithmetic(e, "-");
-                case DbExpressionKind.Multiply: return Arithmetic(e, "*");
-                case DbExpressionKind.Divide: return Arithmetic(e, "/");
-                case DbExpressionKind.Modulo: return Arithmetic(e, "%");
-                case DbExpressionKind.UnaryMinus:
-                    return "(-" + Expr(((DbArithmeticExpression)e).Arguments[0]) + ")";
                 case DbExpressionKind.Not:
                     return "(NOT " + Expr(((DbNotExpression)e).Argument) + ")";
                 case DbExpressionKind.IsNull:
                     return "(" + Expr(((DbIsNullExpression)e).Argument) + " IS NULL)";
-                case DbExpressionKind.Like:
-                {
-                    var like = (DbLikeExpression)e;
-                    return "(" + Expr(like.Argument) + " LIKE " + Expr(like.Pattern)
-                        + (like.Escape is DbNullExpression ? "" : " ESCAPE " + Expr(like.Escape)) + ")";
-                }
-                case DbExpressionKind.In:
-                {
-                    var inExpr = (DbInExpression)e;
-                    return "(" + Expr(inExpr.Item) + " IN (" + string.Join(", ", inExpr.List.Select(Expr)) + "))";
-                }
                 case DbExpressionKind.Case:
                 {
                     var caseExpr = (DbCaseExpression)e;
@@ -480,14 +397,10 @@ namespace MariaDbEF6
                     }
                     return sql + " ELSE " + Expr(caseExpr.Else) + " END)";
                 }
-                case DbExpressionKind.Cast:
-                    return Cast(Expr(((DbCastExpression)e).Argument), e.ResultType);
                 case DbExpressionKind.Function:
                     return Function((DbFunctionExpression)e);
                 case DbExpressionKind.IsEmpty:
                     return "(NOT EXISTS (" + Render(Translate(((DbIsEmptyExpression)e).Argument, "Empty")) + "))";
-                case DbExpressionKind.Element:
-                    return "(" + Render(Translate(((DbElementExpression)e).Argument, "Element")) + ")";
             }
             throw new NotSupportedException(e.ExpressionKind.ToString());
         }
@@ -496,12 +409,6 @@ namespace MariaDbEF6
         {
             var binary = (DbBinaryExpression)e;
             return "(" + Expr(binary.Left) + " " + op + " " + Expr(binary.Right) + ")";
-        }
-
-        private string Arithmetic(DbExpression e, string op)
-        {
-            var arguments = ((DbArithmeticExpression)e).Arguments;
-            return "(" + Expr(arguments[0]) + " " + op + " " + Expr(arguments[1]) + ")";
         }
 
         private string Constant(DbConstantExpression constant)
@@ -529,23 +436,6 @@ namespace MariaDbEF6
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
-        private static string Cast(string sql, TypeUsage type)
-        {
-            string target;
-            switch (((PrimitiveType)type.EdmType).PrimitiveTypeKind)
-            {
-                case PrimitiveTypeKind.String: target = "CHAR"; break;
-                case PrimitiveTypeKind.Decimal: target = "DECIMAL(65, 30)"; break;
-                case PrimitiveTypeKind.Double:
-                case PrimitiveTypeKind.Single: target = "DOUBLE"; break;
-                case PrimitiveTypeKind.DateTime: target = "DATETIME"; break;
-                case PrimitiveTypeKind.Time: target = "TIME"; break;
-                case PrimitiveTypeKind.Byte: target = "UNSIGNED"; break;
-                default: target = "SIGNED"; break;
-            }
-            return "CAST(" + sql + " AS " + target + ")";
-        }
-
         /// <summary>
         /// The canonical functions that the program's queries use.
         /// </summary>
@@ -555,14 +445,8 @@ namespace MariaDbEF6
             switch (function.Function.Name)
             {
                 case "ToUpper": return "UPPER(" + args[0] + ")";
-                case "ToLower": return "LOWER(" + args[0] + ")";
-                case "Trim": return "TRIM(" + args[0] + ")";
-                case "Length": return "CHAR_LENGTH(" + args[0] + ")";
-                case "Contains": return "(LOCATE(" + args[1] + ", " + args[0] + ") > 0)";
-                case "StartsWith": return "(LOCATE(" + args[1] + ", " + args[0] + ") = 1)";
-                case "EndsWith": return "(RIGHT(" + args[0] + ", CHAR_LENGTH(" + args[1] + ")) = " + args[1] + ")";
+                // Contains and StartsWith reach the provider as IndexOf(text, s) > 0 and = 1.
                 case "IndexOf": return "LOCATE(" + args[0] + ", " + args[1] + ")";
-                case "Concat": return "CONCAT(" + args[0] + ", " + args[1] + ")";
             }
             throw new NotSupportedException(function.Function.FullName);
         }
