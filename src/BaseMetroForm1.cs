@@ -79,11 +79,8 @@ namespace ALTENEX
 
         private void deletebtn_Click(object sender, EventArgs e)
         {
-            if (metroGrid1.SelectedRows.Count > 0)
-            {
-                deletetasks(int.Parse(metroGrid1.SelectedRows[0].Cells["Id"].Value.ToString()));
-                loadgridview();
-            }
+            deletetasks(int.Parse(metroGrid1.SelectedRows[0].Cells["Id"].Value.ToString()));
+            loadgridview();
         }
 
         private void escbtn_Click(object sender, EventArgs e)

@@ -11,19 +11,14 @@ namespace ALTENEX
     {
         /// <summary>
         /// Moves the named counter (User, Tutor, Student, Invoice) of the Counts table on by one
-        /// when mode is "ADD" and returns its number, so ids run 1, 2, 3, ... A counter not yet
-        /// in the table starts at 0. action is the caller's mode ("ADD" or "COPY").
+        /// when mode is "ADD" and returns its number, so ids run 1, 2, 3, ... action is the
+        /// caller's mode ("ADD" or "COPY").
         /// </summary>
         public static int addandremoveMaxcount(string name, string action, string mode)
         {
             using (var db = new ALMEROContext())
             {
                 Counts counter = db.Counts.Where(p => p.Name == name).FirstOrDefault();
-                if (counter == null)
-                {
-                    counter = new Counts { Name = name, Maxcount = 0 };
-                    db.Counts.Add(counter);
-                }
                 if (mode == "ADD")
                 {
                     counter.Maxcount++;

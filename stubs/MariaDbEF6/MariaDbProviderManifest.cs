@@ -36,17 +36,9 @@ namespace MariaDbEF6
             var kind = ((PrimitiveType)edmType.EdmType).PrimitiveTypeKind;
             switch (kind)
             {
-                case PrimitiveTypeKind.Boolean: return TypeUsage.CreateDefaultTypeUsage(StoreType("bool"));
                 case PrimitiveTypeKind.Byte: return TypeUsage.CreateDefaultTypeUsage(StoreType("utinyint"));
-                case PrimitiveTypeKind.Int16: return TypeUsage.CreateDefaultTypeUsage(StoreType("smallint"));
                 case PrimitiveTypeKind.Int32: return TypeUsage.CreateDefaultTypeUsage(StoreType("int"));
-                case PrimitiveTypeKind.Int64: return TypeUsage.CreateDefaultTypeUsage(StoreType("bigint"));
-                case PrimitiveTypeKind.Single: return TypeUsage.CreateDefaultTypeUsage(StoreType("float"));
-                case PrimitiveTypeKind.Double: return TypeUsage.CreateDefaultTypeUsage(StoreType("double"));
                 case PrimitiveTypeKind.DateTime: return TypeUsage.CreateDefaultTypeUsage(StoreType("datetime"));
-                case PrimitiveTypeKind.Time: return TypeUsage.CreateDefaultTypeUsage(StoreType("time"));
-                case PrimitiveTypeKind.Guid: return TypeUsage.CreateDefaultTypeUsage(StoreType("guid"));
-                case PrimitiveTypeKind.Binary: return TypeUsage.CreateBinaryTypeUsage(StoreType("longblob"), false);
                 case PrimitiveTypeKind.Decimal:
                     Facet precision, scale;
                     byte p = 18, s = 2;
@@ -83,8 +75,6 @@ namespace MariaDbEF6
                         return TypeUsage.CreateStringTypeUsage(edm, true, false, (int)facet.Value);
                     }
                     return TypeUsage.CreateStringTypeUsage(edm, true, false);
-                case PrimitiveTypeKind.Binary:
-                    return TypeUsage.CreateBinaryTypeUsage(edm, false);
                 case PrimitiveTypeKind.Decimal:
                     Facet scale;
                     if (storeType.Facets.TryGetValue("Precision", false, out facet) && facet.Value is byte

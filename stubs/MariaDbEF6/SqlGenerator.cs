@@ -425,14 +425,6 @@ namespace MariaDbEF6
             {
                 return "'" + ((string)value).Replace("\\", "\\\\").Replace("'", "''") + "'";
             }
-            if (value is bool)
-            {
-                return (bool)value ? "1" : "0";
-            }
-            if (value is DateTime)
-            {
-                return "'" + ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture) + "'";
-            }
             return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 

@@ -19,7 +19,8 @@ namespace ALTENEX.Tests
     {
         public static void ResetDatabase()
         {
-            string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DAL", "almero.sql"));
+            // The schema the program ships, five folders above the tests' output (bin/Debug/net48).
+            string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "src", "DAL", "almero.sql"));
             var builder = new MySqlConnectionStringBuilder(System.Configuration.ConfigurationManager.ConnectionStrings["almero"].ConnectionString);
             string database = builder.Database;
             builder.Database = "";
