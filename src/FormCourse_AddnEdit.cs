@@ -66,8 +66,9 @@ namespace ALTENEX
             {
                 this.Text = this.Text + "NEW";
                 // Convert.ToDateTime("09:00") gives today's date at 09:00. The time pickers show
-                // only HH:mm, so the date part is not visible.
-                Course c = new Course() { DateStart = DateTime.Today, DateEnd = DateTime.Today, TimeStart = Convert.ToDateTime("09:00"), TimeEnd = Convert.ToDateTime("09:00"), Status=1 }; 
+                // only HH:mm, so the date part is not visible. The tutors start as the blank
+                // tutor (Id 1), the lists' empty entry.
+                Course c = new Course() { Tutor1 = 1, Tutor2 = 1, Tutor3 = 1, DateStart = DateTime.Today, DateEnd = DateTime.Today, TimeStart = Convert.ToDateTime("09:00"), TimeEnd = Convert.ToDateTime("09:00"), Status=1 }; 
                  this.bs1.DataSource = c;
 
             }

@@ -51,6 +51,7 @@ namespace ALTENEX
                 {
                     Invoice_Id = (PGMScommonservicelib.addandremoveMaxcount(formName, action, "ADD")).ToString("D6"),
                     Student_Id = inst.Student_Id,
+                    Student = inst.Student,
                     Course_Id = inst.Course_Id,
                     PaymentDate = DateTime.Today
                 };
@@ -111,10 +112,10 @@ namespace ALTENEX
             coursechoice.DisplayMember = "display_course";
             coursechoice.ValueMember = "id";
 
-            if (action == "MOD")
+            if (action == "MOD" || action == "COPY")
             {
-                // Preselect the stored course. In "ADD", the first listed course is selected by
-                // default and becomes the invoice's course below.
+                // Preselect the stored or copied course. In "ADD", the first listed course is
+                // selected by default and becomes the invoice's course below.
                 coursechoice.SelectedValue = currentbs1.Course_Id;
             }
 

@@ -324,6 +324,11 @@ namespace ALTENEX
                             catch (Exception epr)
                             {
                                 msg_fail += "Row " + row_i + " cannot be inserted. " + epr.ToString() + "\n";
+                                // The refused row leaves the context, so later saves do not try it again.
+                                foreach (var refused in db.ChangeTracker.Entries().Where(p => p.State == EntityState.Added).ToList())
+                                {
+                                    refused.State = EntityState.Detached;
+                                }
                             }
                         }
                     }

@@ -1424,6 +1424,9 @@ namespace ALTENEX
                 {"Tutor3_Name","Tutor3" }
             };
 
+            // The grid builds its columns again when its tab is first shown, so the settings are made after each binding.
+            metroGrid1.DataBindingComplete += delegate
+            {
             if (gridOptions != null)
             {
                 int displayindex = 0;
@@ -1444,6 +1447,7 @@ namespace ALTENEX
 
                 }
             }
+            };
             //classes are not assigned from this form, so the add/remove controls stay hidden
             addclasslab.Visible = false;
             courseadd.Visible = false;

@@ -115,7 +115,11 @@ namespace ALTENEX
         public override void othersavethings()
         {
             pgUser tempsave = (pgUser)bs1.Current;
-            tempsave.Password = password.Text;
+            // On EDIT fieldsvalidation sets a typed password, and empty boxes keep the stored one.
+            if (action != "MOD")
+            {
+                tempsave.Password = password.Text;
+            }
             bs1.EndEdit();
             if (action == "ADD" || action == "COPY")
             {

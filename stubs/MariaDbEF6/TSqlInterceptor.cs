@@ -39,6 +39,10 @@ namespace MariaDbEF6
             using (var mb = new MySqlBackup(backupCommand))
             {
                 backupCommand.Connection = (MySqlConnection)command.Connection;
+                // MySqlBackup writes and reads the file as UTF-8 but takes its SET NAMES from the
+                // session's character_set_database, the server's default on a reused connection.
+                backupCommand.CommandText = "SET character_set_database = utf8mb4";
+                backupCommand.ExecuteNonQuery();
                 if (backup)
                 {
                     mb.ExportToFile(file);

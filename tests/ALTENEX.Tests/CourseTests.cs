@@ -40,8 +40,6 @@ namespace ALTENEX.Tests
             var classroom = Ui.Get<ComboBox>(editor, "classroom");
             Assert.Equal(new[] { "Lab" }, classroom.Items.Cast<Classroom>().Select(c => c.Name));
             classroom.SelectedIndex = 0;
-            Ui.Get<ComboBox>(editor, "tutor2").SelectedIndex = 0;
-            Ui.Get<ComboBox>(editor, "tutor3").SelectedIndex = 0;
             Ui.Type(editor, "name", "Maths");
             Ui.Type(editor, "price", "300");
             Ui.Check(editor, "mon", true);
@@ -63,6 +61,13 @@ namespace ALTENEX.Tests
                 Assert.Equal(300m, course.Price);
                 Assert.Equal(1, course.Status);
             }
+
+            // Tutor2 and Tutor3, left as they opened, are the blank tutor: the class is found by Tutor1.
+            Ui.Click(list, "searchbtn");
+            var search = Ui.Top<FormCourse_Search>();
+            Ui.Type(search, "tutorname", "amy");
+            Assert.Empty(Ui.Answering(() => Ui.Click(search, "searchbtn")));
+            Assert.Equal(new[] { "Maths" }, Ui.Column(grid, "Name"));
         }
 
         [Fact]

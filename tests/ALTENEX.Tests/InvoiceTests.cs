@@ -135,6 +135,11 @@ namespace ALTENEX.Tests
             Ui.Click(list, "copybtn");
             var copy = Ui.Top<FormInvoice_AddnEdit>();
             Assert.Equal("000002", Ui.Get<Label>(copy, "invoiceidlab").Text);
+            // The copy keeps the source invoice's student and course.
+            Assert.Equal("000001", Ui.Get<TextBox>(copy, "studentid").Text);
+            Assert.Equal("Tom", Ui.Get<Label>(copy, "firstnamelab").Text);
+            Assert.Equal(art, Ui.Get<ComboBox>(copy, "coursechoice").SelectedValue);
+            Assert.Equal(new[] { "Student 1 already in course Art" }, Ui.Answering(() => Ui.Click(copy, "savebtn")));
             Ui.Get<ComboBox>(copy, "coursechoice").SelectedValue = maths;
             Ui.Click(copy, "savebtn");
             Assert.Equal(new[] { "000002", "000001" }, Ui.Column(grid, "Invoice_Id"));

@@ -80,6 +80,10 @@ namespace ALTENEX.Tests
         public void ImportTutorsStudentsAndClassrooms()
         {
             var other = Ui.Open<FormOther>("otherbtn");
+            // A refused row leaves nothing behind for the rows and imports after it.
+            string classrooms = Workbook("classrooms.xlsx", new object[] { "Lab", 12, "Science" }, new object[] { new string('x', 60), 5, "" }, new object[] { "Hall", 30, "" });
+            var messages = Ui.Answering(() => Ui.Click(other, "insert_classroom_btn"), classrooms);
+            Assert.StartsWith("Sucess: \n Row 2 is inserted. \nRow 4 is inserted. \nFailed: \nRow 3 cannot be inserted.", messages.Single());
             string tutors = Workbook("tutors.xlsx",
                 new object[] { "Chan", "Amy", "陳", "Amy", "A1", 0, 1, 42000, "Addr", "a@x", "2345", "9123", 43000, 15000 },
                 new object[] { "Lee", "Bob", "李", "Bob", "B2", 1, 0, "", "Addr", "b@x", "2346", "9124", "", "" });
@@ -87,17 +91,13 @@ namespace ALTENEX.Tests
             string students = Workbook("students.xlsx", Enumerable.Range(1, 49).Select(c => c == 1 ? (object)"S-1" : c == 3 ? "Tom" : c == 6 ? (object)40000 : "").ToArray());
             Assert.Equal(new[] { "All records are inserted." }, Ui.Answering(() => Ui.Click(other, "insert_student_btn"), students));
 
-            // Last, as a failed row stays in the window's context and fails the rows saved after it.
-            string classrooms = Workbook("classrooms.xlsx", new object[] { "Lab", 12, "Science" }, new object[] { new string('x', 60), 5, "" });
-            var messages = Ui.Answering(() => Ui.Click(other, "insert_classroom_btn"), classrooms);
-            Assert.StartsWith("Sucess: \n Row 2 is inserted. \nFailed: \nRow 3 cannot be inserted.", messages.Single());
             using (var db = new ALMEROContext())
             {
                 Assert.Equal(new[] { "000001", "000002" }, db.Tutor.Where(p => p.Id != 1).OrderBy(p => p.Id).Select(p => p.Tutor_Id).ToArray());
                 var amy = db.Tutor.Single(p => p.FirstName == "Amy");
                 Assert.Equal(DateTime.FromOADate(42000), amy.DOB);
                 Assert.Equal(15000m, amy.Salary);
-                Assert.Equal(new[] { "Lab" }, db.Classroom.Select(p => p.Name).ToArray());
+                Assert.Equal(new[] { "Lab", "Hall" }, db.Classroom.OrderBy(p => p.Id).Select(p => p.Name).ToArray());
                 var tom = db.Student.Single();
                 Assert.Equal("000001", tom.Student_Id);
                 Assert.Equal("Tom", tom.FirstName);
@@ -111,6 +111,11 @@ namespace ALTENEX.Tests
         [Fact]
         public void RestoreBringsBackWhatTheBackupHeld()
         {
+            using (var db = new ALMEROContext())
+            {
+                db.Tutor.Single().ChiName = "陳大文";
+                db.SaveChanges();
+            }
             var other = Ui.Open<FormOther>("otherbtn");
             string file = Path.Combine(folder, "almero.bak");
             Assert.Equal(new[] { "Backup Created Successfully" }, Ui.Answering(() => Ui.Click(other, "backup_btn"), file));
@@ -119,6 +124,7 @@ namespace ALTENEX.Tests
             using (var db = new ALMEROContext())
             {
                 db.pgUser.Single().Password = "changed";
+                db.Tutor.Single().ChiName = "李";
                 db.SaveChanges();
             }
             var messages = Ui.Answering(() => Ui.Click(other, "restore_btn"), file, DialogResult.Yes);
@@ -126,6 +132,7 @@ namespace ALTENEX.Tests
             using (var db = new ALMEROContext())
             {
                 Assert.Equal("admin", db.pgUser.Single().Password);
+                Assert.Equal("陳大文", db.Tutor.Single().ChiName);
             }
         }
     }

@@ -108,6 +108,7 @@ namespace ALTENEX.Tests
             Ui.Select(grid, "FirstName", "Tom");
             Ui.Click(list, "editbtn");
             var editor = Ui.Top<FormStudent_AddnEdit>();
+            OnTab(editor, "tabPage4");
             var classes = Ui.Get<DataGridView>(editor, "metroGrid1");
             Assert.Equal(new[] { "Maths" }, Ui.Column(classes, "Name"));
             // The editor orders the columns itself, which Mono's grid does not follow: compare the set.

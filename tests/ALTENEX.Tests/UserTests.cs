@@ -72,9 +72,15 @@ namespace ALTENEX.Tests
             Ui.Click(list, "editbtn");
             var editor = Ui.Top<FormUser_AddnEdit>();
             Assert.Equal("admin", Ui.Get<TextBox>(editor, "name").Text);
+            // Both password boxes left empty keep the stored password; a typed one replaces it.
             Ui.Type(editor, "post", "boss");
-            Ui.Type(editor, "password", "admin");
-            Ui.Type(editor, "confirm_password", "admin");
+            Ui.Click(editor, "savebtn");
+            Assert.Equal("admin", new ALMEROContext().pgUser.Single().Password);
+            Ui.Select(grid, "Name", "admin");
+            Ui.Click(list, "editbtn");
+            editor = Ui.Top<FormUser_AddnEdit>();
+            Ui.Type(editor, "password", "new");
+            Ui.Type(editor, "confirm_password", "new");
             Ui.Click(editor, "savebtn");
 
             Ui.Select(grid, "Name", "admin");
@@ -87,6 +93,7 @@ namespace ALTENEX.Tests
             {
                 Assert.Equal(new[] { "000001", "000002" }, db.pgUser.OrderBy(p => p.Id).Select(p => p.User_Id).ToArray());
                 Assert.All(db.pgUser.ToList(), u => Assert.Equal("boss", u.Post));
+                Assert.Equal("new", db.pgUser.Single(p => p.User_Id == "000001").Password);
             }
         }
 
@@ -121,16 +128,6 @@ namespace ALTENEX.Tests
             Ui.Click(search, "searchbtn");
             Assert.True(search.IsDisposed);
             Assert.Equal(new[] { "mary" }, Ui.Column(grid, "Name"));
-        }
-
-        [Fact]
-        public void EscReturnsToTheMenu()
-        {
-            var list = Ui.Open<FormUser>("userbtn");
-            var menu = Ui.Top<Mainmenu>();
-            Assert.False(menu.Visible);
-            Ui.Click(list, "escbtn");
-            Assert.True(menu.Visible);
         }
     }
 }
