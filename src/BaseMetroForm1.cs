@@ -63,12 +63,14 @@ namespace ALTENEX
                     column.HeaderText = columnNames[column.Name];
                 }
             }
-            // Moving the columns to the front in reverse gives them the dictionary's order.
+            // Placed from the last to the first: Mono's grid re-sorts on each move and keeps no
+            // order between equal display indexes.
+            int position = columnNames.Count;
             foreach (var key in columnNames.Keys.Reverse())
             {
                 if (metroGrid1.Columns.Contains(key))
                 {
-                    metroGrid1.Columns[key].DisplayIndex = 0;
+                    metroGrid1.Columns[key].DisplayIndex = --position;
                 }
             }
         }

@@ -1429,20 +1429,22 @@ namespace ALTENEX
             {
             if (gridOptions != null)
             {
-                int displayindex = 0;
+                // Placed from the last to the first: Mono's grid re-sorts on each move and keeps
+                // no order between equal display indexes.
+                int displayindex = gridOptions.Count;
 
                 for(int i = 0;i < metroGrid1.Columns.Count; i++)
                 {
                     metroGrid1.Columns[i].Visible = false;
                 }
 
-                foreach (var option in gridOptions)
+                foreach (var option in gridOptions.Reverse())
                 {
                     if (metroGrid1.Columns.Contains(option.Key))
                     {
                         metroGrid1.Columns[option.Key].Visible = true;
                         metroGrid1.Columns[option.Key].HeaderText = option.Value;
-                        metroGrid1.Columns[option.Key].DisplayIndex = displayindex++;
+                        metroGrid1.Columns[option.Key].DisplayIndex = --displayindex;
                     }
 
                 }

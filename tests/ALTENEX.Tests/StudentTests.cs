@@ -111,9 +111,7 @@ namespace ALTENEX.Tests
             OnTab(editor, "tabPage4");
             var classes = Ui.Get<DataGridView>(editor, "metroGrid1");
             Assert.Equal(new[] { "Maths" }, Ui.Column(classes, "Name"));
-            // The editor orders the columns itself, which Mono's grid does not follow: compare the set.
-            Assert.Equal("Course Name|Date End|Date Start|End|From|Price|Status|Tutor1|Tutor2|Tutor3",
-                string.Join("|", Ui.Headers(classes).Split('|').OrderBy(h => h, StringComparer.Ordinal)));
+            Assert.Equal("Course Name|Date Start|Date End|From|End|Price|Status|Tutor1|Tutor2|Tutor3", Ui.Headers(classes));
             Assert.Equal(new[] { "" }, Ui.Column(classes, "Tutor1_Name"));
             Ui.Type(editor, "lastname", "Lee");
             Ui.Click(editor, "savebtn");
