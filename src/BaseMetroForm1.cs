@@ -81,6 +81,8 @@ namespace ALTENEX
 
         private void deletebtn_Click(object sender, EventArgs e)
         {
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             deletetasks(int.Parse(metroGrid1.SelectedRows[0].Cells["Id"].Value.ToString()));
             loadgridview();
         }

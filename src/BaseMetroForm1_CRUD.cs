@@ -65,8 +65,9 @@ namespace ALTENEX
 
         private void editbtn_Click(object sender, EventArgs e)
         {
-            // Requires at least one selected row; with none, indexing SelectedRows throws before
-            // the subform is created.
+            // Requires at least one selected row; with none, no subform is created.
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow selectedRow = metroGrid1.SelectedRows[0];
             // The bound rows must expose an "Id" cell even though it is not listed in columnNames;
             // a missing column or null value makes this line throw.
@@ -85,6 +86,8 @@ namespace ALTENEX
 
         private void copybtn_Click(object sender, EventArgs e)
         {
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow selectedRow = metroGrid1.SelectedRows[0];
 
             FormUser_AddnEdit subform = new FormUser_AddnEdit("COPY", int.Parse(selectedRow.Cells["Id"].Value.ToString()));
@@ -193,6 +196,8 @@ namespace ALTENEX
 
         private void editbtn_Click(object sender, EventArgs e)
         {
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow selectedRow = metroGrid1.SelectedRows[0];
             FormStudent_AddnEdit subform = new FormStudent_AddnEdit("MOD", int.Parse(selectedRow.Cells["Id"].Value.ToString()));
             try
@@ -209,6 +214,8 @@ namespace ALTENEX
 
         private void copybtn_Click(object sender, EventArgs e)
         {
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow selectedRow = metroGrid1.SelectedRows[0];
 
             FormStudent_AddnEdit subform = new FormStudent_AddnEdit("COPY", int.Parse(selectedRow.Cells["Id"].Value.ToString()));

@@ -64,6 +64,8 @@ namespace ALTENEX
         {
             // Expects a selected row whose Id cell text parses as an int; FormClassroom_AddnEdit
             // loads that classroom for MOD.
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow selectedRow = metroGrid1.SelectedRows[0];
             FormClassroom_AddnEdit form = new FormClassroom_AddnEdit("MOD", int.Parse(selectedRow.Cells["Id"].Value.ToString()));
             try
@@ -80,6 +82,8 @@ namespace ALTENEX
 
         private void copybtn_Click(object sender, EventArgs e)
         {
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow selectedRow = metroGrid1.SelectedRows[0];
             // The editor copies Name, Capacity and Description into a new Classroom, so saving
             // inserts a new row.

@@ -77,6 +77,8 @@ namespace ALTENEX
         {
             // Needs a selected row whose Id cell text parses as an int; that Id is handed to the
             // editor.
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow selectedRow = metroGrid1.SelectedRows[0];
             FormCourse_AddnEdit form = new FormCourse_AddnEdit("MOD", int.Parse(selectedRow.Cells["Id"].Value.ToString()));
             try
@@ -93,6 +95,8 @@ namespace ALTENEX
 
         private void copybtn_Click(object sender, EventArgs e)
         {
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow selectedRow = metroGrid1.SelectedRows[0];
             FormCourse_AddnEdit form = new FormCourse_AddnEdit("COPY", int.Parse(selectedRow.Cells["Id"].Value.ToString()));
             try

@@ -66,8 +66,10 @@ namespace ALTENEX
 
         private void editbtn_Click(object sender, EventArgs e)
         {
-            // SelectedRows[0] throws when no row is selected; the Id cell value is parsed as an
+            // With no row selected the button does nothing; the Id cell value is parsed as an
             // int.
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             var currow = metroGrid1.SelectedRows[0];
             FormInvoice_AddnEdit f1 = new FormInvoice_AddnEdit("MOD", int.Parse(currow.Cells["Id"].Value.ToString()));
             try
@@ -84,6 +86,8 @@ namespace ALTENEX
 
         private void copybtn_Click(object sender, EventArgs e)
         {
+            if (metroGrid1.SelectedRows.Count == 0)
+                return;
             var currow = metroGrid1.SelectedRows[0];
             // Opens the edit form in COPY mode with the selected invoice's Id as the source.
             FormInvoice_AddnEdit f1 = new FormInvoice_AddnEdit("COPY", int.Parse(currow.Cells["Id"].Value.ToString()));

@@ -92,9 +92,10 @@ namespace ALTENEX
             discountlab.DataBindings.Add("Text", bs1, "Course_Discount");
             pricelab.DataBindings.Add("Text", bs1, "Course_Price");
             dayslab.DataBindings.Add("Text", bs1, "Course_days");
+            paymentdate.DataBindings.Add("Value", bs1, "PaymentDate");
 
             paymentdate.Format = DateTimePickerFormat.Custom;
-            paymentdate.CustomFormat = "dd/MM/yyyy hh:mm:ss";
+            paymentdate.CustomFormat = "dd/MM/yyyy HH:mm:ss";
             paymentdate.Enabled = false;
 
             coursechoice.Font = new Font(FontFamily.GenericMonospace, float.Parse("9"), FontStyle.Regular);
@@ -206,8 +207,8 @@ namespace ALTENEX
 
         /// <summary>
         /// Runs before saving. It needs an existing student and course. It also rejects the save if
-        /// a StudentCourse link already exists for that pair, so the same student-course pair can't
-        /// be invoiced twice.
+        /// a StudentCourse link already exists for that pair, other than the edited invoice's own,
+        /// so the same student-course pair can't be invoiced twice.
         /// </summary>
         public override bool fieldsvalidation()
         {
@@ -233,7 +234,7 @@ namespace ALTENEX
                 return false;
             }
 
-            if (studentCourseget!=null)
+            if (studentCourseget!=null && !(action == "MOD" && info.Student_Id == temp_student_id && info.Course_Id == temp_course_id))
             {
                 MessageBox.Show("Student "+ info.Student_Id+" already in course "+ info.Course_Name);
                 studentid.Focus();

@@ -50,7 +50,7 @@ namespace ALTENEX
                     {
                         User_Id = "000001",
                         Name = "admin",
-                        Password = "admin",
+                        Password = PGMScommonservicelib.hashpassword("admin"),
                         Post = "admin",
                         Level = 9
                     };
@@ -202,12 +202,13 @@ namespace ALTENEX
                         package.Load(stream);
                         var currentSheet = package.Workbook.Worksheets.First();
                         var workSheet = currentSheet;
-                        var noOfRow = workSheet.Dimension.End.Row;
-                        var noOfCol = workSheet.Dimension.End.Column;
+                        // An empty sheet has no Dimension, and so no rows to import.
+                        var noOfRow = workSheet.Dimension?.End.Row ?? 0;
+                        var noOfCol = workSheet.Dimension?.End.Column ?? 0;
 
                         // The first used row is the header, so data starts one row below it,
                         // wherever the sheet's used range begins.
-                        var startRow = workSheet.Dimension.Start.Row;
+                        var startRow = workSheet.Dimension?.Start.Row ?? 0;
                         //jump header
                         startRow += 1;
 
@@ -380,20 +381,27 @@ namespace ALTENEX
                     loading loadingfrm = new loading();
                     //set a parameter to link the loading form
                     loadingfrm.calledbyfrom = this;
-                    // The loading form is shown before the blocking backup call and closed only
-                    // after it returns.
+                    // The loading form is shown before the blocking backup call and closed
+                    // after it returns or throws.
                     loadingfrm.Show();
                     // The target file travels as a parameter instead of being spliced into the
                     // SQL. The database is named by the .mdf path under the startup folder, with
                     // any ']' doubled to keep the bracketed identifier intact; on MariaDB the
                     // provider's interceptor backs up the context's own database to that file.
-                    db.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction,
-                        "backup database [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] to disk=@disk",
-                        new MySqlParameter("@disk", saveFileDialog1.FileName));
+                    try
+                    {
+                        db.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction,
+                            "backup database [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] to disk=@disk",
+                            new MySqlParameter("@disk", saveFileDialog1.FileName));
+                    }
+                    catch
+                    {
+                        loadingfrm.Close();
+                        loadingfrm.Dispose();
+                        throw;
+                    }
                     //show backup completed
                     MessageBox.Show("Backup Created Successfully");
-                    // If the backup throws, these lines are skipped and the loading form stays
-                    // open.
                     loadingfrm.Close();
                     loadingfrm.Dispose();
                 }
@@ -429,13 +437,20 @@ namespace ALTENEX
                         // database, FILE = 1 picks the first backup set in the file, and STATS = 10
                         // reports progress every 10 percent. On MariaDB the provider's interceptor
                         // loads the file into the context's own database.
-                        db.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction,
-                            "USE [master]; ALTER DATABASE [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] SET SINGLE_USER WITH ROLLBACK IMMEDIATE; RESTORE DATABASE [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] FROM DISK=@disk WITH FILE = 1, NOUNLOAD, REPLACE, STATS = 10",
-                            new MySqlParameter("@disk", openFileDialog1.FileName));
+                        try
+                        {
+                            db.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction,
+                                "USE [master]; ALTER DATABASE [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] SET SINGLE_USER WITH ROLLBACK IMMEDIATE; RESTORE DATABASE [" + Application.StartupPath.Replace("]", "]]") + "\\almero.mdf] FROM DISK=@disk WITH FILE = 1, NOUNLOAD, REPLACE, STATS = 10",
+                                new MySqlParameter("@disk", openFileDialog1.FileName));
+                        }
+                        catch
+                        {
+                            loadingfrm.Close();
+                            loadingfrm.Dispose();
+                            throw;
+                        }
                         //show restore completed
                         MessageBox.Show("Restore Successfully");
-                        // If the restore throws, these lines are skipped and the loading form
-                        // stays open.
                         loadingfrm.Close();
                         loadingfrm.Dispose();
                     }

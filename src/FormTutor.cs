@@ -63,7 +63,9 @@ namespace ALTENEX
 
         private void editbtn_Click(object sender, EventArgs e)
         {
-            // Needs a selected row. With none, indexing SelectedRows throws.
+            // Needs a selected row. With none, the button does nothing.
+            if (this.metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow dr = this.metroGrid1.SelectedRows[0];
             // The grid must carry an Id column whose value parses as an int.
             FormTutor_AddnEdit addnedit= new FormTutor_AddnEdit("MOD", int.Parse(dr.Cells["Id"].Value.ToString()));
@@ -81,6 +83,8 @@ namespace ALTENEX
 
         private void copybtn_Click(object sender, EventArgs e)
         {
+            if (this.metroGrid1.SelectedRows.Count == 0)
+                return;
             DataGridViewRow dr = this.metroGrid1.SelectedRows[0];
             FormTutor_AddnEdit addnedit = new FormTutor_AddnEdit("COPY", int.Parse(dr.Cells["Id"].Value.ToString()));
             try

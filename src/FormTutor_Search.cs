@@ -26,7 +26,7 @@ namespace ALTENEX
             // "42" and "0042" both become "000042", and non-numeric text becomes "000000".
             Int32.TryParse(this.tutorid.Text.TrimStart('0'),out gn);
             string tutor_id = gn.ToString("D6");
-            string tutor_name = tutorname.Text.Trim();
+            string tutor_name = tutorname.Text.ToUpper().Trim();
             string phone_num = phonenum.Text.ToUpper().Trim();
             if (checkcontrolnull())
             {

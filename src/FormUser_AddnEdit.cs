@@ -89,7 +89,7 @@ namespace ALTENEX
                         password.Focus();
                         return false;
                     }
-                    tempsave.Password = password.Text;
+                    tempsave.Password = PGMScommonservicelib.hashpassword(password.Text);
                 }
                 if (!String.IsNullOrEmpty(confirm_password.Text))
                 {
@@ -107,7 +107,7 @@ namespace ALTENEX
                         password.Focus();
                         return false;
                     }
-                    tempsave.Password = password.Text;
+                    tempsave.Password = PGMScommonservicelib.hashpassword(password.Text);
                 }
             }
             return true;
@@ -118,7 +118,7 @@ namespace ALTENEX
             // On EDIT fieldsvalidation sets a typed password, and empty boxes keep the stored one.
             if (action != "MOD")
             {
-                tempsave.Password = password.Text;
+                tempsave.Password = PGMScommonservicelib.hashpassword(password.Text);
             }
             bs1.EndEdit();
             if (action == "ADD" || action == "COPY")

@@ -36,12 +36,15 @@ namespace ALTENEX
             try
             {
                 db = new ALMEROContext();
+                // The context opens nothing by itself: opening here is what finds the database.
+                db.Database.Connection.Open();
             }
             catch
             {
                 MessageBox.Show("Cannot find Database");
                 this.Close();
                 this.Dispose();
+                return;
             }
 
             if (db.pgUser.Count() > 1)
@@ -49,6 +52,7 @@ namespace ALTENEX
                 MessageBox.Show("Please do not try to add user by yourself. Thank you!");
                 this.Close();
                 this.Dispose();
+                return;
             }
 
             loading gk = new loading();
@@ -72,7 +76,8 @@ namespace ALTENEX
                 else if (compareResult < 0)
                 {
                     MessageBox.Show("Please download the most updated version!!!!!!");
-                    this.escbtn.PerformClick();
+                    this.Close();
+                    this.Dispose();
                 }
             }
             gk.Close();
@@ -92,10 +97,17 @@ namespace ALTENEX
             pgUser dd = db.pgUser.Where(p => p.Name == temp_name).ToList().FirstOrDefault();
             if (dd != null)
             {
-                if (dd.Password == temp_password)
+                if (PGMScommonservicelib.checkpassword(temp_password, dd.Password))
                 {
                     try
                     {
+                        // A password stored as typed, from before passwords were hashed, is
+                        // hashed now.
+                        if (dd.Password == temp_password)
+                        {
+                            dd.Password = PGMScommonservicelib.hashpassword(temp_password);
+                            db.SaveChanges();
+                        }
                         Mainmenu frm1 = new Mainmenu();
                         frm1.calledbyform = this;
 
@@ -172,7 +184,10 @@ namespace ALTENEX
         {
             Dictionary<string, string> updateSQLDict = new Dictionary<string, string>();
             updateSQLDict["201509020555538_20150902"] = "";
-            this.db.Database.ExecuteSqlCommand((string)updateSQLDict[migrationId]);
+            if (updateSQLDict.ContainsKey(migrationId))
+            {
+                this.db.Database.ExecuteSqlCommand((string)updateSQLDict[migrationId]);
+            }
         }
 
         private void LoginForm_Shown(object sender, EventArgs e)

@@ -14,12 +14,16 @@ namespace ALTENEX
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // LoginForm is the form given to Application.Run, so the message loop ends when it
-            // closes.
+            // closes. One that refused to start (no database, a second user, a newer database)
+            // is disposed already, and the program ends.
             LoginForm loginf = new LoginForm();
             loginf.BringToFront();
             loginf.Activate();
             loginf.Focus();
-            Application.Run(loginf);
+            if (!loginf.IsDisposed)
+            {
+                Application.Run(loginf);
+            }
         }
     }
 }

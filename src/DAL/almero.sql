@@ -154,8 +154,9 @@ CREATE TABLE `InvoiceCourse` (
 
 INSERT INTO `__MigrationHistory` (`MigrationId`, `ContextKey`, `Model`, `ProductVersion`)
   VALUES ('201511170830048_InitialVersion0.5.2', 'ALTENEX.Migrations.Configuration', 0, '6.4.4');
+-- The admin's password, admin, kept as PGMScommonservicelib.hashpassword keeps it.
 INSERT INTO `pgUser` (`User_Id`, `Name`, `Password`, `Post`, `Level`)
-  VALUES ('000001', 'admin', 'admin', 'admin', 9);
+  VALUES ('000001', 'admin', 'pbkdf2:H73xJ38SNjZ0FFp+5/zVLg==:31cRzTM+aIf0yYSRolkBGP9Qdk/o9MwsY4fonsU0Lks=', 'admin', 9);
 INSERT INTO `Tutor` (`Tutor_Id`, `LastName`, `FirstName`, `ChiName`, `PreferredName`, `HKid`, `fgGender`, `fgMarry`,
   `DOB`, `Address`, `Email`, `Telephone`, `Mobile`, `EnrollmentDate`, `Salary`, `Status`)
   VALUES ('', '', '', '', '', '', 0, 0, '0001-01-01', '', '', '', '', '0001-01-01', 0, 1);

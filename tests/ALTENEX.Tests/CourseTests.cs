@@ -115,6 +115,12 @@ namespace ALTENEX.Tests
             var messages = Ui.Answering(() => Ui.Click(list, "deletebtn"), DialogResult.Yes);
             Assert.Equal(new[] { "Are you sure delete Course : Art?" }, messages);
             Assert.Equal(new[] { "Maths 2", "Maths" }, Ui.Column(grid, "Name"));
+
+            // With no row selected, EDIT, COPY and DELETE do nothing.
+            Ui.Select(grid, "Name", "none");
+            Assert.Empty(Ui.Answering(() => { Ui.Click(list, "editbtn"); Ui.Click(list, "copybtn"); Ui.Click(list, "deletebtn"); }));
+            Assert.Null(Ui.Top<FormCourse_AddnEdit>());
+            Assert.Equal(new[] { "Maths 2", "Maths" }, Ui.Column(grid, "Name"));
         }
     }
 }

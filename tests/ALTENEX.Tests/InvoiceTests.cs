@@ -119,9 +119,18 @@ namespace ALTENEX.Tests
             var grid = Ui.Get<DataGridView>(list, "metroGrid1");
             Ui.Click(NewInvoice(list, "1", maths), "savebtn");
 
+            // Saved unchanged, an edit keeps its own link.
             Ui.Select(grid, "Invoice_Id", "000001");
             Ui.Click(list, "editbtn");
             var editor = Ui.Top<FormInvoice_AddnEdit>();
+            Assert.Equal(DateTime.Today, Ui.Get<DateTimePicker>(editor, "paymentdate").Value);
+            Assert.Empty(Ui.Answering(() => Ui.Click(editor, "savebtn")));
+            Assert.True(editor.IsDisposed);
+            Assert.Equal(maths, new ALMEROContext().StudentCourse.Single().CourseId);
+
+            Ui.Select(grid, "Invoice_Id", "000001");
+            Ui.Click(list, "editbtn");
+            editor = Ui.Top<FormInvoice_AddnEdit>();
             Assert.Equal("Maths", Ui.Get<Label>(editor, "namelab").Text);
             Ui.Get<ComboBox>(editor, "coursechoice").SelectedValue = art;
             Ui.Click(editor, "savebtn");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,6 +28,14 @@ namespace ALTENEX.Tests
             Ui.Type(login, "name", name);
             Ui.Type(login, "password", password);
             return login;
+        }
+
+        /// <summary>
+        /// Starts the program as its Main does, for starts that refuse and end; returns the messages.
+        /// </summary>
+        private static List<string> Start()
+        {
+            return Ui.Answering(() => typeof(LoginForm).Assembly.EntryPoint.Invoke(null, null));
         }
 
         private static void Press(Form form, Keys key)
@@ -61,6 +70,21 @@ namespace ALTENEX.Tests
         }
 
         [Fact]
+        public void APasswordStoredAsTypedLogsInAndIsThenHashed()
+        {
+            using (var db = new ALMEROContext())
+            {
+                db.pgUser.Single().Password = "admin";
+                db.SaveChanges();
+            }
+            Assert.Empty(Ui.Answering(() => Ui.Click(Login("admin", "admin"), "okbtn")));
+            Assert.NotNull(Ui.Top<Mainmenu>());
+            string stored = new ALMEROContext().pgUser.Single().Password;
+            Assert.NotEqual("admin", stored);
+            Assert.True(PGMScommonservicelib.checkpassword("admin", stored));
+        }
+
+        [Fact]
         public void ExitAsksBeforeClosing()
         {
             var login = Login("", "");
@@ -78,22 +102,42 @@ namespace ALTENEX.Tests
                 db.pgUser.Add(new pgUser { Name = "intruder", Password = "x" });
                 db.SaveChanges();
             }
-            LoginForm login = null;
-            var messages = Ui.Answering(() => login = new LoginForm());
-            Assert.Equal(new[] { "Please do not try to add user by yourself. Thank you!" }, messages);
-            Assert.True(login.IsDisposed);
+            Assert.Equal(new[] { "Please do not try to add user by yourself. Thank you!" }, Start());
+            Assert.Null(Ui.Top<LoginForm>());
         }
 
         [Fact]
-        public void ANewerDatabaseAsksForTheNewestVersion()
+        public void WithoutItsDatabaseTheProgramSaysSoAndEnds()
         {
+            using (var db = new ALMEROContext())
+            {
+                db.Database.ExecuteSqlCommand("DROP DATABASE " + db.Database.Connection.Database);
+            }
+            Assert.Equal(new[] { "Cannot find Database" }, Start());
+            Assert.Null(Ui.Top<LoginForm>());
+        }
+
+        [Fact]
+        public void AnOlderDatabaseStartsAndANewerOneAsksForTheNewestVersion()
+        {
+            using (var db = new ALMEROContext())
+            {
+                db.__MigrationHistory.RemoveRange(db.__MigrationHistory);
+                db.__MigrationHistory.Add(new __MigrationHistory { MigrationId = "201509020555538_20150902", ContextKey = "ALTENEX.Migrations.Configuration" });
+                db.SaveChanges();
+            }
+            LoginForm login = null;
+            Assert.Empty(Ui.Answering(() => login = new LoginForm()));
+            Assert.False(login.IsDisposed);
+
             using (var db = new ALMEROContext())
             {
                 db.__MigrationHistory.Add(new __MigrationHistory { MigrationId = "201601010000000_Later", ContextKey = "ALTENEX.Migrations.Configuration" });
                 db.SaveChanges();
             }
-            var messages = Ui.Answering(() => new LoginForm());
+            var messages = Ui.Answering(() => login = new LoginForm());
             Assert.Equal(new[] { "Please download the most updated version!!!!!!" }, messages);
+            Assert.True(login.IsDisposed);
         }
 
         [Fact]

@@ -65,6 +65,7 @@ namespace ALTENEX.Tests
             using (var db = new ALMEROContext())
             {
                 Assert.Equal(new[] { "admin" }, db.pgUser.Select(p => p.Name).ToArray());
+                Assert.NotEqual("admin", db.pgUser.Single().Password);
                 Assert.Equal(1, db.Tutor.Single().Id);
                 Assert.Empty(db.Classroom);
             }
@@ -131,7 +132,7 @@ namespace ALTENEX.Tests
             Assert.Equal(new[] { "Are you sure to restore data?", "Restore Successfully" }, messages);
             using (var db = new ALMEROContext())
             {
-                Assert.Equal("admin", db.pgUser.Single().Password);
+                Assert.True(PGMScommonservicelib.checkpassword("admin", db.pgUser.Single().Password));
                 Assert.Equal("陳大文", db.Tutor.Single().ChiName);
             }
         }

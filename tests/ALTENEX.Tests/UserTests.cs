@@ -44,7 +44,8 @@ namespace ALTENEX.Tests
             using (var db = new ALMEROContext())
             {
                 var mary = db.pgUser.Single(p => p.Name == "mary");
-                Assert.Equal("pw", mary.Password);
+                Assert.NotEqual("pw", mary.Password);
+                Assert.True(PGMScommonservicelib.checkpassword("pw", mary.Password));
                 Assert.Equal("clerk", mary.Post);
             }
         }
@@ -75,7 +76,7 @@ namespace ALTENEX.Tests
             // Both password boxes left empty keep the stored password; a typed one replaces it.
             Ui.Type(editor, "post", "boss");
             Ui.Click(editor, "savebtn");
-            Assert.Equal("admin", new ALMEROContext().pgUser.Single().Password);
+            Assert.True(PGMScommonservicelib.checkpassword("admin", new ALMEROContext().pgUser.Single().Password));
             Ui.Select(grid, "Name", "admin");
             Ui.Click(list, "editbtn");
             editor = Ui.Top<FormUser_AddnEdit>();
@@ -93,7 +94,7 @@ namespace ALTENEX.Tests
             {
                 Assert.Equal(new[] { "000001", "000002" }, db.pgUser.OrderBy(p => p.Id).Select(p => p.User_Id).ToArray());
                 Assert.All(db.pgUser.ToList(), u => Assert.Equal("boss", u.Post));
-                Assert.Equal("new", db.pgUser.Single(p => p.User_Id == "000001").Password);
+                Assert.True(PGMScommonservicelib.checkpassword("new", db.pgUser.Single(p => p.User_Id == "000001").Password));
             }
         }
 
