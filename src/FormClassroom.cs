@@ -35,14 +35,14 @@ namespace ALTENEX
             metroGrid1.DataSource = bs1;
 
             // Keys name the Classroom properties to show; values are their column headers.
-            Dictionary<string, string> gi = new Dictionary<string, string>()
+            Dictionary<string, string> columnNames = new Dictionary<string, string>()
             {
                 { "Name", "Classroom Name" },
                 { "Capacity", "Capacity" },
                 { "Description", "Description" }
             };
 
-            showcolumn(gi);
+            showcolumn(columnNames);
         }
 
         private void newbtn_Click(object sender, EventArgs e)

@@ -28,7 +28,7 @@ namespace ALTENEX
 
         private void searchbtn_Click(object sender, EventArgs e)
         {
-            string classrrom_name = classroomname.Text.ToUpper().Trim();
+            string classroom_name = classroomname.Text.ToUpper().Trim();
             if (checkcontrolnull())
             {
                 var query = db.Classroom.AsQueryable();
@@ -36,7 +36,7 @@ namespace ALTENEX
                 if (!string.IsNullOrEmpty(classroomname.Text))
                 {
                     // Both sides are upper-cased, so "lab" matches "Lab 2".
-                    query = query.Where(p => p.Name.ToUpper().Contains(classrrom_name));
+                    query = query.Where(p => p.Name.ToUpper().Contains(classroom_name));
                 }
                 // Only ids are passed on, in record-number order.
                 List<int> list = query.OrderBy(p => p.Id).Select(p => (p.Id)).ToList();
@@ -44,7 +44,7 @@ namespace ALTENEX
             }
             
         }
-        private void FormCourse_Search_Load(object sender, EventArgs e)
+        private void FormClassroom_Search_Load(object sender, EventArgs e)
         {
             tooltip1.SetToolTip(this.classroomname_lab, "Classroom Name.");
 
@@ -84,7 +84,7 @@ namespace ALTENEX
             base.Controls.Add(this.classroomname);
             base.Name = "FormClassroom_Search";
             this.Text = "FormClassroom_Search";
-            this.Load += new EventHandler(this.FormCourse_Search_Load);
+            this.Load += new EventHandler(this.FormClassroom_Search_Load);
             base.Controls.SetChildIndex(this.searchbtn, 0);
             base.Controls.SetChildIndex(this.cancelbtn, 0);
             base.Controls.SetChildIndex(this.classroomname, 0);

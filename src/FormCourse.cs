@@ -38,7 +38,7 @@ namespace ALTENEX
 
             // Keys are the data property names of the bound rows; values are the header texts
             // passed to showcolumn.
-            Dictionary<string, string> gi = new Dictionary<string, string>()
+            Dictionary<string, string> columnNames = new Dictionary<string, string>()
             {
                 { "Name", "Course Name" },
                 { "DateStart_s", "Date Start" },
@@ -55,7 +55,7 @@ namespace ALTENEX
                 { "Classroom_Name", "Classroom" }
             };
 
-            showcolumn(gi);
+            showcolumn(columnNames);
         }
 
         private void newbtn_Click(object sender, EventArgs e)

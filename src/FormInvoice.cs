@@ -31,7 +31,7 @@ namespace ALTENEX
             metroGrid1.DataSource = bs1;
             // Keys are grid column names and values their header text; showcolumn receives this
             // map, so a key must match a column exposed by the Invoice rows.
-            var tmp=new Dictionary<string,string>
+            var columnNames=new Dictionary<string,string>
             {
                 {"Invoice_Id","Invoice ID"}, 
                 {"Student_Student_Id","Student ID"}, 
@@ -43,7 +43,7 @@ namespace ALTENEX
                 {"Student_Gender","Gender"} 
                     };
 
-            showcolumn(tmp);
+            showcolumn(columnNames);
             
         }
 

@@ -32,12 +32,12 @@ namespace ALTENEX
 
         private void searchbtn_Click(object sender, EventArgs e)
         {
-            var gw = 0;
-            int.TryParse(invoiceid.Text.TrimStart('0'), out gw);
-            // Non-numeric or blank input leaves gw at 0, giving "000000"; the filter below is
-            // keyed on the raw text, so a blank box adds no filter, but text like "abc" searches
-            // for "000000". Example: "0042" becomes 42 and then "000042".
-            var invoice_id = gw.ToString("D6");
+            var invoiceIdValue = 0;
+            int.TryParse(invoiceid.Text.TrimStart('0'), out invoiceIdValue);
+            // Non-numeric or blank input leaves invoiceIdValue at 0, giving "000000"; the filter
+            // below is keyed on the raw text, so a blank box adds no filter, but text like "abc"
+            // searches for "000000". Example: "0042" becomes 42 and then "000042".
+            var invoice_id = invoiceIdValue.ToString("D6");
             var studIdValue = 0;
             int.TryParse(studid.Text.TrimStart('0'), out studIdValue);
             // Padded to six digits to match stored IDs such as "000123"; numbers above 999999 keep
@@ -53,43 +53,43 @@ namespace ALTENEX
             {
                 // Each filter below is ANDed onto this query, and nothing runs against the
                 // database until ToList.
-                var posts = from p in db.Invoice select p;
+                var search = from p in db.Invoice select p;
                 if (!String.IsNullOrEmpty(invoiceid.Text))
                 {
-                    posts = posts.Where(p => p.Invoice_Id == invoice_id);
+                    search = search.Where(p => p.Invoice_Id == invoice_id);
                 }
                 if (!String.IsNullOrEmpty(studid.Text))
                 {
-                    posts = posts.Where(p => p.Student.Student_Id == stud_id);
+                    search = search.Where(p => p.Student.Student_Id == stud_id);
                 }
                 if (!String.IsNullOrEmpty(studnum.Text))
                 {
                     // Student number matches by prefix, while phone matches anywhere in the
                     // number.
-                    posts = posts.Where(p => p.Student.Alt_StudNum.StartsWith(stud_num));
+                    search = search.Where(p => p.Student.Alt_StudNum.StartsWith(stud_num));
                 }
                 if (!String.IsNullOrEmpty(studname.Text))
                 {
                     // Name fields are upper-cased on both sides so the match ignores case; ChiName
                     // is compared as entered.
-                    posts = posts.Where(p => p.Student.FirstName.ToUpper().Contains(stud_name)
+                    search = search.Where(p => p.Student.FirstName.ToUpper().Contains(stud_name)
                             || p.Student.LastName.ToUpper().Contains(stud_name)
                             || p.Student.PreferredName.ToUpper().Contains(stud_name)
                             || p.Student.ChiName.Contains(stud_name));
                 }
                 if (!String.IsNullOrEmpty(studtel.Text))
                 {
-                    posts = posts.Where(p => p.Student.HomeTel.Contains(stud_tel));
+                    search = search.Where(p => p.Student.HomeTel.Contains(stud_tel));
                 }
                 if (!String.IsNullOrEmpty(classname.Text))
                 {
-                    posts = posts.Where(p => p.Student.StudentCourses.Any
+                    search = search.Where(p => p.Student.StudentCourses.Any
                                 (c => c.Course.Name.ToUpper().StartsWith(class_name)));
                 }
                 // Only the Ids are returned, in Invoice_Id order; showresult receives them in that
                 // order.
-                var arraylist = posts.OrderBy(p => p.Invoice_Id).Select(p => p.Id).ToList();
-                showresult(arraylist);
+                var result = search.OrderBy(p => p.Invoice_Id).Select(p => p.Id).ToList();
+                showresult(result);
 
 
             }

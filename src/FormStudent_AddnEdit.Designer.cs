@@ -1403,12 +1403,12 @@ namespace ALTENEX
             metroGrid1.BorderStyle = BorderStyle.FixedSingle;
             metroGrid1.ReadOnly = true;
 
-            BindingSource StudentCourse = new BindingSource();
-            StudentCourse.DataSource = (from sc in db.StudentCourse
+            BindingSource studentcourses = new BindingSource();
+            studentcourses.DataSource = (from sc in db.StudentCourse
                                         where sc.StudentId == this.id
                                         select sc.Course).ToList();
              
-            this.metroGrid1.DataSource = StudentCourse;
+            this.metroGrid1.DataSource = studentcourses;
 
             var gridOptions = new Dictionary<string, string>
             {
@@ -1529,12 +1529,12 @@ namespace ALTENEX
         private void reloadcoursegrid()
         {
             ALMEROContext dbc = new ALMEROContext();
-            BindingSource StudentCourse = new BindingSource();
-            StudentCourse.DataSource = (from sc in dbc.StudentCourse
+            BindingSource studentcourses = new BindingSource();
+            studentcourses.DataSource = (from sc in dbc.StudentCourse
                                         where sc.StudentId == this.id
                                         select sc.Course).ToList();
 
-            this.metroGrid1.DataSource = StudentCourse;
+            this.metroGrid1.DataSource = studentcourses;
         }
 
         

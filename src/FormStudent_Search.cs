@@ -15,53 +15,53 @@ namespace ALTENEX
 
         private void searchbtn_Click(object sender, EventArgs e)
         {
-            int gu = 0;
-            int.TryParse(studid.Text.TrimStart('0'), out gu);
+            int studIdValue = 0;
+            int.TryParse(studid.Text.TrimStart('0'), out studIdValue);
 
             // The ID is normalised to six zero-padded digits to match stored Student_Id values:
-            // "42" or "00042" both become "000042". Non-numeric input leaves gu at 0, giving
-            // "000000".
-            var stud_id = gu.ToString("D6");
+            // "42" or "00042" both become "000042". Non-numeric input leaves studIdValue at 0,
+            // giving "000000".
+            var stud_id = studIdValue.ToString("D6");
             var stud_num = studnum.Text.Trim();
             var stud_name = studname.Text.ToUpper().Trim();
             var stud_tel = studtel.Text.Trim();
             var class_name = classname.Text.ToUpper().Trim();
             if (checkcontrolnull() == false) return;
-            var junior = db.Student.AsQueryable();
+            var search = db.Student.AsQueryable();
             // Each filter applies only when its box has text; the tests use the raw Text, so a box
             // holding only spaces still filters, by an empty trimmed value.
             if (!string.IsNullOrEmpty(studid.Text))
             {
-                junior = junior.Where(p =>p.Student_Id==stud_id);
+                search = search.Where(p =>p.Student_Id==stud_id);
             }
             if (!string.IsNullOrEmpty(studnum.Text))
             {
-                junior = junior
+                search = search
                     .Where(p => p.Alt_StudNum.StartsWith(stud_num));
             }
 
             if (!string.IsNullOrEmpty(studname.Text))
             {
                 // Chinese names are matched without ToUpper, unlike the other name parts.
-                junior = junior
+                search = search
                     .Where(p => p.FirstName.ToUpper().Contains(stud_name)|| p.LastName.ToUpper().Contains(stud_name)||
                 p.PreferredName.ToUpper().Contains(stud_name) ||p.ChiName.Contains(stud_name));
 
             }
             if (!string.IsNullOrEmpty(studtel.Text))
             {
-                junior = junior
+                search = search
                     .Where(p => p.HomeTel.Contains(stud_tel));
             }
             if (!string.IsNullOrEmpty(classname.Text))
             {
-                junior = junior
+                search = search
                     .Where(p => p.StudentCourses.Any(c => c.Course.Name.ToUpper().StartsWith(class_name)));
             }
 
             // Ordering by Student_Id before projecting lets showresult receive the Id values in
             // student ID order.
-            var outlist = junior.OrderBy(p => p.Student_Id).Select(p => p.Id).ToList();
+            var outlist = search.OrderBy(p => p.Student_Id).Select(p => p.Id).ToList();
 
             showresult(outlist);
 

@@ -32,7 +32,7 @@ namespace ALTENEX
 
             this.metroGrid1.DataSource = bs1;
             // Keys are Tutor property names and values are the column titles passed to showcolumn.
-            var hideFields = new Dictionary<string, string>
+            var columnNames = new Dictionary<string, string>
                                     {
                                    { "Tutor_Id", "Tutor ID" },
                                    { "LastName", "Last Name" },
@@ -43,7 +43,7 @@ namespace ALTENEX
                                    { "Status_s", "Status" },
                                    { "Marry", "Married?"}
                                     };
-            showcolumn(hideFields);
+            showcolumn(columnNames);
         }
 
         private void newbtn_Click(object sender, EventArgs e)

@@ -19,10 +19,10 @@ namespace ALTENEX
 
         private void searchbtn_Click(object sender, EventArgs e)
         {
-            int gn = 0;
+            int userIdValue = 0;
             // Leading zeros are stripped before parsing, so "42" and "0042" both become "000042".
-            Int32.TryParse(this.userid.Text.TrimStart('0'), out gn);
-            string user_id = gn.ToString("D6");
+            Int32.TryParse(this.userid.Text.TrimStart('0'), out userIdValue);
+            string user_id = userIdValue.ToString("D6");
             string user_name = username.Text.ToUpper().Trim();
             if (checkcontrolnull())
             {

@@ -55,19 +55,19 @@ namespace ALTENEX
                 return;
             }
 
-            loading gk = new loading();
-            gk.Show();
+            loading loadingfrm = new loading();
+            loadingfrm.Show();
 
-            string invalidpasswordhandling = db.Database.SqlQuery<string>("select top 1 MigrationId from __MigrationHistory order by MigrationId DESC").FirstOrDefault();
-            if (invalidpasswordhandling != null)
+            string latestMigrationId = db.Database.SqlQuery<string>("select top 1 MigrationId from __MigrationHistory order by MigrationId DESC").FirstOrDefault();
+            if (latestMigrationId != null)
             {
 
-                var compareResult = string.Compare(checkdb, invalidpasswordhandling);
+                var compareResult = string.Compare(checkdb, latestMigrationId);
                 if (compareResult > 0)
                 {
                     foreach (string migrationId in migrationIds)
                     {
-                        if (string.Compare(migrationId, invalidpasswordhandling) > 0)
+                        if (string.Compare(migrationId, latestMigrationId) > 0)
                         {
                             updateSQL(migrationId);
                         }
@@ -80,32 +80,32 @@ namespace ALTENEX
                     this.Dispose();
                 }
             }
-            gk.Close();
-            gk.Dispose();
+            loadingfrm.Close();
+            loadingfrm.Dispose();
         }
         private void okbtn_Click(object sender, EventArgs e)
         {
             db.Dispose();
             db = new ALMEROContext();
 
-            loading gk = new loading();
-            gk.Show();
+            loading loadingfrm = new loading();
+            loadingfrm.Show();
 
             string temp_name = name.Text.Trim();
             string temp_password = password.Text.Trim();
 
-            pgUser dd = db.pgUser.Where(p => p.Name == temp_name).ToList().FirstOrDefault();
-            if (dd != null)
+            pgUser user = db.pgUser.Where(p => p.Name == temp_name).ToList().FirstOrDefault();
+            if (user != null)
             {
-                if (PGMScommonservicelib.checkpassword(temp_password, dd.Password))
+                if (PGMScommonservicelib.checkpassword(temp_password, user.Password))
                 {
                     try
                     {
                         // A password stored as typed, from before passwords were hashed, is
                         // hashed now.
-                        if (dd.Password == temp_password)
+                        if (user.Password == temp_password)
                         {
-                            dd.Password = PGMScommonservicelib.hashpassword(temp_password);
+                            user.Password = PGMScommonservicelib.hashpassword(temp_password);
                             db.SaveChanges();
                         }
                         Mainmenu frm1 = new Mainmenu();
@@ -117,8 +117,8 @@ namespace ALTENEX
 
                         this.Hide();
                         this.db.Dispose();
-                        gk.Close();
-                        gk.Dispose();
+                        loadingfrm.Close();
+                        loadingfrm.Dispose();
 
                         frm1.Show();
                     }
@@ -129,8 +129,8 @@ namespace ALTENEX
                 }
                 else
                 {
-                    gk.Close();
-                    gk.Dispose();
+                    loadingfrm.Close();
+                    loadingfrm.Dispose();
 
                     Activate();
                     MessageBox.Show("Incorrect Password!");
@@ -143,8 +143,8 @@ namespace ALTENEX
             }
             else
             {
-                gk.Close();
-                gk.Dispose();
+                loadingfrm.Close();
+                loadingfrm.Dispose();
                 Activate();
                 MessageBox.Show("Incorrect User Name!");
 

@@ -57,42 +57,42 @@ namespace ALTENEX
 
         private void studentbtn_Click(object sender, EventArgs e)
         {
-            var from2 = new FormStudent(null);
-           showform(from2);
+            var form2 = new FormStudent(null);
+           showform(form2);
         }
 
         private void otherbtn_Click(object sender, EventArgs e)
         {
             // db is disposed before FormOther opens. No other menu button does this.
             db.Dispose();
-            var from2 = new FormOther();
-            showform(from2);
+            var form2 = new FormOther();
+            showform(form2);
         }
 
         //子界面键入
-        private void showform(BaseMetroForm from1)
+        private void showform(BaseMetroForm form1)
         {
             // Opens a child screen in place of the menu. The child keeps this form in
             // calledbyform, and the menu is hidden, not closed, so it can be shown again.
             loading w = new loading();
             w.Show();
-            from1.calledbyform = this;
+            form1.calledbyform = this;
             this.Hide();
             w.Close(); w.Dispose();
-            from1.Show();
+            form1.Show();
         }
 
         /// <summary>
         /// Same steps as the overload above, for screens built on BaseMetroForm1.
         /// </summary>
-        private void showform(BaseMetroForm1 from1)
+        private void showform(BaseMetroForm1 form1)
         {
             loading w = new loading();
             w.Show();
-            from1.calledbyform = this;
+            form1.calledbyform = this;
             this.Hide();
             w.Close(); w.Dispose();
-            from1.Show();
+            form1.Show();
         }
 
         private void escbtn_Click(object sender, EventArgs e)
