@@ -39,7 +39,7 @@ namespace ALTENEX
                     query = query.Where(p => p.Name.ToUpper().Contains(classroom_name));
                 }
                 // Only ids are passed on, in record-number order.
-                List<int> list = query.OrderBy(p => p.Id).Select(p => (p.Id)).ToList();
+                List<int> list = query.OrderBy(p => p.Id).Select(p => p.Id).ToList();
                 showresult(list);
             }
             

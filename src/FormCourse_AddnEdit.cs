@@ -124,7 +124,7 @@ namespace ALTENEX
 
             // Each combo gets its own list copy, so each has its own currency position. With one
             // shared list, choosing a tutor in one combo would move the others too.
-            List<Tutor> l = db.Tutor.Where(p => p.Status != 0).OrderBy(p => p.PreferredName).ToList().Select(p => p).ToList();
+            List<Tutor> l = db.Tutor.Where(p => p.Status != 0).OrderBy(p => p.PreferredName).ToList();
             List<Tutor> l2 = l.Select(p => p).ToList();
             List<Tutor> l3 = l.Select(p => p).ToList();
             tutor1.DataSource = l;

@@ -98,7 +98,7 @@ namespace ALTENEX
             paymentdate.CustomFormat = "dd/MM/yyyy HH:mm:ss";
             paymentdate.Enabled = false;
 
-            coursechoice.Font = new Font(FontFamily.GenericMonospace, float.Parse("9"), FontStyle.Regular);
+            coursechoice.Font = new Font(FontFamily.GenericMonospace, 9, FontStyle.Regular);
 
             // Only courses whose Status is not 0 are offered.
             var courses = db.Course.Where(p => p.Status!=0).OrderBy(p=>p.Id);

@@ -200,8 +200,7 @@ namespace ALTENEX
                     using (var stream = File.OpenRead(openFileDialog1.FileName))
                     {
                         package.Load(stream);
-                        var currentSheet = package.Workbook.Worksheets.First();
-                        var workSheet = currentSheet;
+                        var workSheet = package.Workbook.Worksheets.First();
                         // An empty sheet has no Dimension, and so no rows to import.
                         var noOfRow = workSheet.Dimension?.End.Row ?? 0;
                         var noOfCol = workSheet.Dimension?.End.Column ?? 0;
@@ -464,8 +463,7 @@ namespace ALTENEX
 
         private void FormOther_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 //esc key = close form
                 case Keys.Escape:

@@ -186,7 +186,7 @@ namespace ALTENEX
             updateSQLDict["201509020555538_20150902"] = "";
             if (updateSQLDict.ContainsKey(migrationId))
             {
-                this.db.Database.ExecuteSqlCommand((string)updateSQLDict[migrationId]);
+                this.db.Database.ExecuteSqlCommand(updateSQLDict[migrationId]);
             }
         }
 

@@ -102,8 +102,7 @@ namespace ALTENEX
         }
         private void Mainmenu_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keybd = e.KeyCode;
-            switch (keybd)
+            switch (e.KeyCode)
             {
                 case Keys.Escape:
                     // Escape goes through escbtn so the key and the button share one close path.

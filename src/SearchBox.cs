@@ -63,9 +63,7 @@ namespace ALTENEX
             if (ids.Count() > 0)
             {
                 // The opener must be a BaseMetroForm1, or this cast throws.
-                var mf = (BaseMetroForm1)calledbyform;
-
-                mf.loadgridview(ids);
+                ((BaseMetroForm1)calledbyform).loadgridview(ids);
 
                 // Closes through cancelbtn, the same path as pressing Cancel.
                 this.cancelbtn.PerformClick();
@@ -78,8 +76,7 @@ namespace ALTENEX
 
         private void searchbox_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys kb = e.KeyCode;
-            switch (kb)
+            switch (e.KeyCode)
             {
                 case Keys.Enter:
                     this.searchbtn.PerformClick();
